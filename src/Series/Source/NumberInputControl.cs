@@ -61,7 +61,7 @@ namespace Elvinor.Windows.Control.InputControl
         [DefaultValue(100)]
         public int Opacity
         {
-            get { return (int)(form.Opacity * 100); }
+            get { return (int)Math.Round(form.Opacity * 100); }
             set { if (value < 0 || 100 < value) { throw new Exception("0～100の間で指定してください。"); } form.Opacity = value / 100.0; }
         }
 
