@@ -77,8 +77,7 @@ namespace Elvinor.Windows.Control.InputControl
 			// SingleTextInputForm
 			// 
 			this.AcceptButton = this.button1;
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.CancelButton = this.button2;
 			this.ClientSize = new System.Drawing.Size(344, 84);
 			this.Controls.Add(this.button2);
