@@ -5,7 +5,7 @@ using System.Drawing;
 
 namespace Elvinor.Windows.Control.InputControl
 {
-       public class NumberInputControl : System.ComponentModel.Component
+    public class NumberInputControl : Component
     {
 
         #region フィールド
